@@ -1,5 +1,4 @@
 using System;
-using Dawn.Shared;
 using Xunit;
 using static Dawn.Shared.ServerTextKeys;
 
